@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+
 namespace R28API_DrateRa
 {
     internal class Program
