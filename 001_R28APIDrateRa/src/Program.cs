@@ -21,6 +21,25 @@ namespace R28API_DrateRa
     {
         //Reto 28 API - Parte 2
         //Programa que genere diferentes ficheros con nombres de refranes e indique el hallazgo del resto de nombres
+        static void Main(string[] args)
+        {
+            Console.WriteLine("Seleccione la opcion");
+            string opcion = Console.ReadLine();
+
+            switch (opcion)
+            {
+                case "1":
+                    ejercicio1();
+                    break;
+                case "2":
+                    ejercicio2();
+                    break;
+                case "3":
+                    ejercicio3();
+                    break;
+            }
+        }
+
         public static void ejercicio2()
         {
             //Variable que recoge el chars a usar como separador
