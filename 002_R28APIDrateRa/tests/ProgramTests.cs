@@ -4,37 +4,8 @@ using Xunit;
 
 namespace R28API_DrateRa.Tests
 {
-    //Todas las pruebas en una clase: cambian la carpeta de trabajo y la consola, asi no corren en paralelo
-    public class ProgramTests : IDisposable
+    public class ProgramTests : PruebaDeConsola
     {
-        readonly string carpetaAnterior = Directory.GetCurrentDirectory();
-        readonly string carpeta = Directory.CreateTempSubdirectory().FullName;
-        readonly TextReader entradaAnterior = Console.In;
-        readonly TextWriter salidaAnterior = Console.Out;
-
-        public ProgramTests()
-        {
-            Directory.SetCurrentDirectory(carpeta);
-        }
-
-        public void Dispose()
-        {
-            Console.SetIn(entradaAnterior);
-            Console.SetOut(salidaAnterior);
-            Directory.SetCurrentDirectory(carpetaAnterior);
-            Directory.Delete(carpeta, true);
-        }
-
-        //Arranca el programa como lo hace el usuario, escribiendo en la consola, y devuelve lo que muestra
-        static string Ejecutar(string entrada)
-        {
-            StringWriter salida = new StringWriter();
-            Console.SetIn(new StringReader(entrada));
-            Console.SetOut(salida);
-            typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
-            return salida.ToString();
-        }
-
         [Fact]
         public void Opcion1_RegistraNombresHastaCero()
         {
