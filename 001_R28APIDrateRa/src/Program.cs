@@ -43,7 +43,7 @@ namespace R28API_DrateRa
         public static void ejercicio2()
         {
             //Variable que recoge el chars a usar como separador
-            char[] separador = { '\n' };
+            char[] separador = { '\r', '\n' };
 
             //Crear el array con todos los nombres de Refranes1
             string[] vectorNombresR1 = File.ReadAllText("Datos de entrada_20250303/Refranes1/RefranesNombresSolo.txt")
@@ -74,7 +74,7 @@ namespace R28API_DrateRa
         {
             //Array que lee el fichero con los nombres de Refranes1
             string[] nombresUnicos = File.ReadAllText("Datos de entrada_20250303/Refranes1/RefranesNombresSolo.txt")
-                .Trim().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                .Trim().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
                 .Distinct() //Elimina los repetidos
                 .ToArray();
 

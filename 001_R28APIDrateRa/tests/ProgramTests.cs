@@ -25,22 +25,27 @@ namespace R28API_DrateRa.Tests
             Assert.Equal(new[] { "Previo", "Ana", "Luis" }, File.ReadAllLines("NombresSolo.txt"));
         }
 
-        [Fact]
-        public void Opcion2_AnadeLosNombresQueSoloEstanEnRefranes1()
+        //Con saltos de linea de Windows los nombres no deben guardar el '\r'
+        [Theory]
+        [InlineData("\n")]
+        [InlineData("\r\n")]
+        public void Opcion2_AnadeLosNombresQueSoloEstanEnRefranes1(string salto)
         {
-            File.WriteAllText(DATOS + "Refranes1/RefranesNombresSolo.txt", "Ana\nLuis\nMarta\nPedro\n");
-            File.WriteAllText(DATOS + "Refranes2/RefranesNombresSolo.txt", "Luis\n");
-            File.WriteAllText(DATOS + "RefranesJuegos2/RefranesJuegosNombresSolo.txt", "Marta\n");
+            File.WriteAllText(DATOS + "Refranes1/RefranesNombresSolo.txt", string.Join(salto, "Ana", "Luis", "Marta", "Pedro", ""));
+            File.WriteAllText(DATOS + "Refranes2/RefranesNombresSolo.txt", "Luis" + salto);
+            File.WriteAllText(DATOS + "RefranesJuegos2/RefranesJuegosNombresSolo.txt", "Marta" + salto);
 
             Ejecutar("2");
 
             Assert.Equal(new[] { "Previo", "Ana", "Pedro" }, File.ReadAllLines("NombresSolo.txt"));
         }
 
-        [Fact]
-        public void Opcion3_SustituyeElFicheroSinRepetidos()
+        [Theory]
+        [InlineData("\n")]
+        [InlineData("\r\n")]
+        public void Opcion3_SustituyeElFicheroSinRepetidos(string salto)
         {
-            File.WriteAllText(DATOS + "Refranes1/RefranesNombresSolo.txt", "Ana\nLuis\nAna\n");
+            File.WriteAllText(DATOS + "Refranes1/RefranesNombresSolo.txt", string.Join(salto, "Ana", "Luis", "Ana", ""));
 
             Ejecutar("3");
 
