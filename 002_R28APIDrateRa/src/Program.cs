@@ -97,7 +97,7 @@ namespace R28API_DrateRa
             sr = File.OpenText(FICHERO);
             string linea = sr.ReadLine();
             sr.Close();
-            nombres = linea.Split(SEPARADOR);
+            nombres = linea.Split(SEPARADOR, StringSplitOptions.RemoveEmptyEntries);
             }
             return nombres;
         }
