@@ -114,10 +114,10 @@ namespace R28API_DrateRa
         public static string[] LeerFichero()
         {
             //Variable que recoge todos los nombres
-            string textoPassword = File.ReadAllText("Datos de entrada_20250303/txtRefranesJuegos2.txt");
+            string textoNombres = File.ReadAllText("Datos de entrada_20250303/txtRefranesJuegos2.txt");
 
             //Array que divide los nombres del texto
-            string[] nombres = textoPassword.Split('\n');
+            string[] nombres = textoNombres.Split('\n');
 
             // Unlike the other readers, this applies no Trim or RemoveEmptyEntries, so the text
             // "a\nb\n" returns {"a", "b", ""} and ejercicio1 writes a blank line for the last
